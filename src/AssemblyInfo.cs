@@ -1,0 +1,6 @@
+namespace DeepL.ViewModels.SavedTranslations.Display
+{
+    internal class AssemblyInfo
+    {
+    }
+}
